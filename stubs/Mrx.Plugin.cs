@@ -23,8 +23,9 @@ namespace Mrx.Plugin
 
         public static void ObjectTransform_Z(ulong id, double angle)
         {
+            double cos = Math.Cos(angle), sin = Math.Sin(angle);
             foreach (ref var p in Plines[id].Points.AsSpan())
-                (p.X, p.Y) = (p.X * Math.Cos(angle) - p.Y * Math.Sin(angle), p.X * Math.Sin(angle) + p.Y * Math.Cos(angle));
+                (p.X, p.Y) = (p.X * cos - p.Y * sin, p.X * sin + p.Y * cos);
         }
 
         public static void ObjectMove(ulong id, Point from, Point to)
