@@ -29,8 +29,8 @@ namespace DrawMethod_PYSyf
                 var x = d["x"];
                 var y = d["y"];
                 var z = d["z"];
-                var b = d["北偏角"];
-                var k = d["右偏角"] * System.Math.PI / 180; //右偏角
+                var northAngle = d["北偏角"];
+                var rightDeflection = d["右偏角"] * System.Math.PI / 180;
 
                 Mrx.Plugin.Point[] vertices = new Mrx.Plugin.Point[]
                 {
@@ -45,7 +45,7 @@ namespace DrawMethod_PYSyf
                 var id = Mrx.Plugin.CCreateObject.CreatePline(ref vertices[0], vertices.Length, true);
                 // Only the right deflection is converted from degrees; the north angle is used as
                 // given, so it must already be in radians.
-                Mrx.Plugin.CCreateObject.ObjectTransform_Z(id, b + k - System.Math.PI / 2);
+                Mrx.Plugin.CCreateObject.ObjectTransform_Z(id, northAngle + rightDeflection - System.Math.PI / 2);
                 // Rotation comes before the move so the profile turns about the origin and not
                 // about the target position.
                 Mrx.Plugin.CCreateObject.ObjectMove(id, new Mrx.Plugin.Point(), new Mrx.Plugin.Point(x, y, z));
